@@ -1,0 +1,12 @@
+using UnityEngine;
+
+[System.Serializable]
+public class enableSmoothFollow : MonoBehaviour {
+	public enableSmoothFollow () {}
+	public virtual void Start () {
+	}
+
+	public virtual void Update () {
+	}
+
+}

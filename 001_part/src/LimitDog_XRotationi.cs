@@ -1,0 +1,11 @@
+using UnityEngine;
+
+// Levels the dog's facing, keeping its heading.
+public class LimitDog_XRotationi : MonoBehaviour {
+
+	void LateUpdate () {
+		Vector3 forward = transform.forward;
+		forward.y = 0;
+		transform.forward = forward;
+	}
+}

@@ -5,9 +5,10 @@ public class ScriptTests {
 
 	[Fact]
 	public void StickMovesDogAwayFromCameraAndKeepsItLevel() {
-		Transform dog = Program.LoadScene(0, 1);
+		Transform dog = Program.LoadScene(1, 1);
 		GameObject.Frame(1);
 		Assert.True(dog.position.z > 0);
+		Assert.True(dog.forward.x > 0);
 		Assert.Equal(0, dog.forward.y);
 	}
 

@@ -22,8 +22,8 @@ public static class Program {
 	}
 
 	public static void Main(string[] args) {
-		Transform dog = LoadScene(float.Parse(args[0]), float.Parse(args[1]));
-		GameObject horse = GameObject.Find("PoliceHorse");
+		var dog = LoadScene(float.Parse(args[0]), float.Parse(args[1]));
+		var horse = GameObject.Find("PoliceHorse");
 		if (args.Length > 2)
 			horse.animation.Play(args[2]);
 		for (int i = 0; i < 60; i++)

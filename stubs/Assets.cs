@@ -1,4 +1,4 @@
-// Stand-ins for store assets: CnControls' input, whose stick axes the host sets, and CharacterMotor.
+// Stand-ins for store assets: CnControls' input, whose axes the host sets, and CharacterMotor.
 using System.Collections.Generic;
 
 namespace CnControls {

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine: what the scripts call, and the host's scene and frame.
-// Transforms turn without roll; the floor y = 0 stands for the scene's ground.
+// The floor y = 0 stands for the scene's ground.
 using System;
 using System.Collections.Generic;
 using System.Linq;

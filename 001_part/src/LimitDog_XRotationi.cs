@@ -1,6 +1,6 @@
 using UnityEngine;
 
-// Levels the dog's facing, keeping its heading.
+// Keeps the dog level.
 public class LimitDog_XRotationi : MonoBehaviour {
 
 	void LateUpdate () {

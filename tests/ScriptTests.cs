@@ -5,7 +5,7 @@ public class ScriptTests {
 
 	[Fact]
 	public void StickMovesDogAwayFromCameraAndKeepsItLevel() {
-		Transform dog = Program.LoadScene(1, 1);
+		var dog = Program.LoadScene(1, 1);
 		GameObject.Frame(1);
 		Assert.True(dog.position.z > 0);
 		Assert.True(dog.forward.x > 0);
@@ -13,15 +13,19 @@ public class ScriptTests {
 	}
 
 	[Fact]
-	public void InPlaneAndIdleFactors() {
-		Transform dog = Program.LoadScene(1, 0);
+	public void InPlaneFactor() {
+		var dog = Program.LoadScene(1, 0);
 		dog.GetComponent<ThidPersonExampleController>().inplane = true;
 		GameObject.Frame(1);
 		Assert.Equal(5, dog.position.x, 5);
-		dog = Program.LoadScene(0, 0);
-		dog.position.y = 40;
+	}
+
+	[Fact]
+	public void HorseJumpLiftsIdleDog() {
+		var dog = Program.LoadScene(0, 0);
+		GameObject.Find("PoliceHorse").animation.Play("jump");
 		GameObject.Frame(1);
-		Assert.Equal(40 - 9.81f * 3.5f, dog.position.y, 4);
+		Assert.Equal((10 - 1) * 9.81f * 3.5f, dog.position.y, 4);
 	}
 
 	[Fact]
@@ -36,7 +40,7 @@ public class ScriptTests {
 
 	[Fact]
 	public void BothOrbitsStepAroundTheirTarget() {
-		Transform dog = Program.LoadScene(0, 0);
+		var dog = Program.LoadScene(0, 0);
 		Camera.main.gameObject.AddComponent<rotateManualAround>().target = dog;
 		GameObject.Frame(1);
 		Assert.Equal(-0.15f, GameObject.Find("PoliceHorse").transform.position.x, 5);

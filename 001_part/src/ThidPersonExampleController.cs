@@ -95,16 +95,16 @@ public class ThidPersonExampleController : MonoBehaviour {
 		
 		movementVector += Physics.gravity;
 
-		// Gravity is scaled with the input by multiplying_factor, so falling is 12 times gravity
-		// per second when moving outside a plane and 3.5 times when idle.
-		_characterController.Move(movementVector * Time.deltaTime * multiplying_factor);
-
 		if (GameObject.Find ("PoliceHorse").animation.IsPlaying ("jump")) {
 						
 						movementVector -= Physics.gravity * 10;
 			
 				
 				}
+
+		// Gravity is scaled with the input by multiplying_factor, so falling is 12 times gravity
+		// per second when moving outside a plane and 3.5 times when idle.
+		_characterController.Move(movementVector * Time.deltaTime * multiplying_factor);
 	}
 
 	 

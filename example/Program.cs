@@ -9,7 +9,7 @@ public static class Program {
 		CnInputManager.axes["Vertical"] = vertical;
 		var dog = new GameObject("Dog");
 		var camera = new GameObject("Main Camera");
-		camera.transform.position = new(0, 5, -5);
+		camera.transform.position = new(0, 5, -10);
 		camera.transform.LookAt(dog.transform);
 		Camera.main = camera.AddComponent<Camera>();
 		dog.AddComponent<CharacterController>();

@@ -7,7 +7,7 @@ public class ScriptTests {
 	public void StickMovesDogAwayFromCameraAndKeepsItLevel() {
 		var dog = Program.LoadScene(1, 1);
 		GameObject.Frame(1);
-		Assert.True(dog.position.z > 0);
+		Assert.Equal(7.59f, dog.position.z, 2);
 		Assert.True(dog.forward.x > 0);
 		Assert.Equal(0, dog.forward.y);
 	}

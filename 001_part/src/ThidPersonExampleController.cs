@@ -54,7 +54,7 @@ public class ThidPersonExampleController : MonoBehaviour {
 
 		
 		Vector3 movementInput = new Vector3
-			(CnControls. CnInputManager.GetAxis("Horizontal"), CnControls.CnInputManager.GetAxis("Vertical"));
+			(CnControls. CnInputManager.GetAxis("Horizontal"), 0, CnControls.CnInputManager.GetAxis("Vertical"));
 
 		movementVector = Vector3.zero;
 		// A squared magnitude of exactly 0.05 matches neither branch, so the previous

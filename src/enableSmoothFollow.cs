@@ -2,7 +2,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class enableSmoothFollow : MonoBehaviour {
-	public enableSmoothFollow () {}
 	public virtual void Start () {
 	}
 
